@@ -1059,9 +1059,9 @@ namespace GaldeNo
             return null;
         }
 
-        public bool ValidateForm(string AttributeName)
+        public bool ValidateForm(string registryKeyName)
         {
-            DSNAttribute attr = GetDSNAttribute(AttributeName);
+            DSNAttribute attr = GetDSNAttribute(registryKeyName);
 
             string attrValue = attr.value.ToString();
             // An empty value always passes here; required fields are checked by
@@ -1074,7 +1074,7 @@ namespace GaldeNo
                     // "131072" passes, while "12a" and "99999999999" fail.
                     return int.TryParse(attrValue, out i_out);
                 }
-                else if (AttributeName == DSNAttr)
+                else if (registryKeyName == DSNAttr)
                 {
                     // The DSN name must avoid these characters and be at most 32 characters long.
                     if (attrValue.IndexOfAny(new char[] { ' ', '[', ']', '{', '}', ',', ';', '?', '*', '=', '!', '@', '\\' }) != -1)
@@ -1084,18 +1084,18 @@ namespace GaldeNo
                     if (attrValue.Length > 32)
                         return false;
                 }
-                else if (AttributeName == LogPathAttr)
+                else if (registryKeyName == LogPathAttr)
                 {
                     // The directory must already exist when validated; it is not created.
                     if (!Directory.Exists(attrValue))
                     { return false; }
                 }
-                else if (AttributeName == SSLCertFileAttr || AttributeName == SSLKeyFileAttr || AttributeName == SSLCaFileAttr)
+                else if (registryKeyName == SSLCertFileAttr || registryKeyName == SSLKeyFileAttr || registryKeyName == SSLCaFileAttr)
                 {
                     if (!File.Exists(attrValue))
                     { return false; }
                 }
-                else if (AttributeName == OAuthTokenUrlAttr || AttributeName == OAuthDiscoveryUrlAttr)
+                else if (registryKeyName == OAuthTokenUrlAttr || registryKeyName == OAuthDiscoveryUrlAttr)
                 {
                     // Only the start is anchored: the scheme may be http, https or absent, and one
                     // non-space character after "://" is enough.
@@ -1104,7 +1104,7 @@ namespace GaldeNo
                     if (!regexp.IsMatch(attrValue))
                     { return false; }
                 }
-                else if (AttributeName == OAuthScopeAttr)
+                else if (registryKeyName == OAuthScopeAttr)
                 {
                     // Tokens of printable ASCII except space, '"' and '\', separated by
                     // whitespace; "read write" passes and a leading space fails.

@@ -2,7 +2,6 @@ namespace GaldeNo
 {
     using System.ComponentModel;
     using System.Windows.Forms;
-    using GaldeNo.Properties;
 
     /// <summary>
     /// Class for initializing GUI controll

@@ -7,7 +7,6 @@ namespace GaldeNo
     using System.Drawing;
     using System.Reflection;
     using System.Windows.Forms;
-    using GaldeNo.Properties;
 
     /// <summary>
     /// The DNS Setup Window to interact with front-end as View in MVC design pattern.
