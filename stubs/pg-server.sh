@@ -8,8 +8,13 @@ DIR=${PG_STANDIN_DIR:-/tmp/melnolia-pg}
 BIN=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -n 1)
 DB=melnolia USER_NAME=melnolia PASSWORD=melnolia_pw
 
+stop() {
+    [ ! -d "$DIR/data" ] || runuser -u postgres -- "$BIN/pg_ctl" -D "$DIR/data" -m fast stop >/dev/null 2>&1 || true
+}
+
 case "${1:-}" in
 start)
+    stop
     rm -rf "$DIR"
     mkdir -p "$DIR"
     chown postgres "$DIR"
@@ -21,7 +26,7 @@ start)
     echo "PostgreSQL on 127.0.0.1:5433, database $DB, user $USER_NAME, password $PASSWORD"
     ;;
 stop)
-    runuser -u postgres -- "$BIN/pg_ctl" -D "$DIR/data" -m fast stop >/dev/null || true
+    stop
     ;;
 *)
     echo "usage: $0 start|stop" >&2
