@@ -4,7 +4,7 @@
 # stubs/odbcinst.ini. It holds the database, user and password that the tests connect with.
 #   bash stubs/pg-server.sh start|stop
 set -euo pipefail
-DIR=${PG_STANDIN_DIR:-/tmp/melnolia-pg}
+DIR=/tmp/melnolia-pg
 BIN=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -n 1)
 DB=melnolia USER_NAME=melnolia PASSWORD=melnolia_pw
 
