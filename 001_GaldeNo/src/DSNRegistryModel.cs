@@ -71,7 +71,7 @@ namespace GaldeNo
         public const bool DirectBatchInsertDefault = false;
 
         public const string PreferredAddressFamilyAttr = "PreferredAddressFamily";
-        public const string PreferredAddressFamilyDefault = "None";
+        public const string PreferredAddressFamilyDefault = "none";
 
         public const string DriverStringConversionAttr = "DriverStringConversions";
         public const string DriverStringConversionDefault = "OUTPUT";

@@ -68,8 +68,8 @@ namespace BackEnd.Tests
 
             using (RegistryKey key = DSNKey("configured"))
             {
-                Assert.Equal("alias.example", key.GetValue("Host") ?? key.GetValue("Servername"));
-                Assert.Equal("kept", key.GetValue("Password") ?? key.GetValue("PWD"));
+                Assert.Equal("alias.example", key.GetValue("Servername"));
+                Assert.Equal("kept", key.GetValue("PWD"));
                 Assert.Equal("orders", key.GetValue("Database"));
                 Assert.Equal("bob", key.GetValue("UID"));
             }

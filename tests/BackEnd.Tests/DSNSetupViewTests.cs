@@ -43,6 +43,7 @@ namespace BackEnd.Tests
             {
                 Assert.Equal("verify-full", key.GetValue("SSLMode"));
                 Assert.Equal("SET+a+TO+1%3B", key.GetValue("ConnSettings"));
+                Assert.Equal(DSNRegistryModel.PreferredAddressFamilyDefault, key.GetValue("PreferredAddressFamily"));
             }
             using (RegistryKey driver = Registry.LocalMachine.OpenSubKey(DSNRegistryModel.MelnoliaODBCDriverPath))
             {
