@@ -231,6 +231,7 @@ namespace GaldeNo
                     presenter.Init(driverName, dsnName, typeOfDSN);
                     presenter.Load();
                     DSNConfigView.ShowDialog(iwin32Window);
+                    DSNConfigView.Dispose();
                     break;
                 case DmRequestType.ODBC_REMOVE_DSN:
                 case DmRequestType.ODBC_REMOVE_SYS_DSN:

@@ -26,7 +26,7 @@ namespace GaldeNo
                 return;
             using (Pen focusPen = new Pen(Color.Black)) {
                 focusPen.DashStyle = DashStyle.Dot;
-                pevent.Graphics.DrawRectangle(focusPen, new Rectangle(0, 0, this.Size.Width + 2, this.Size.Height + 2));
+                pevent.Graphics.DrawRectangle(focusPen, new Rectangle(0, 0, this.Size.Width - 1, this.Size.Height - 1));
             }
 
         }

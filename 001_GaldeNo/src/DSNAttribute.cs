@@ -94,12 +94,11 @@ namespace GaldeNo
         }
 
         /// <summary>
-        /// Picks the bool overload when the value's text parses as a boolean, and the string
-        /// overload otherwise.
+        /// Picks the bool overload for a bool value, and the string overload otherwise, so a
+        /// string such as "true" stays a string.
         /// </summary>
         public DSNAttribute Clone() {
-            bool result;
-            if (Boolean.TryParse(value.ToString(), out result))
+            if (value is bool)
             {
                 return new DSNAttribute(name, description, (Boolean)value, isRequired, isNumeric, allAlias);
             }

@@ -97,18 +97,18 @@ namespace GaldeNo
             DSNConfigView.ShowConnectionStrings += new EventHandler(UpdateConnectionStringOnChanges);
         }
         /// <summary>
-        /// Logging can be edited for USER_DSN and not for SYS_DSN; any other type leaves the
-        /// logging state as it was. The form is pushed into the model before the OK button and
-        /// connection string are worked out from it.
+        /// Logging can be edited for SYS_DSN, whose logging the model saves, and not for USER_DSN;
+        /// any other type leaves the logging state as it was. The form is pushed into the model
+        /// before the OK button and connection string are worked out from it.
         /// </summary>
         private void DynamicSetup()
         {
             switch (typeOfDSN) {
                 case "USER_DSN":
-                    DSNConfigView.EnableLogging(true);
+                    DSNConfigView.EnableLogging(false);
                     break;
                 case "SYS_DSN":
-                    DSNConfigView.EnableLogging(false);
+                    DSNConfigView.EnableLogging(true);
                     break;
             }
             UpdateDSNAttributeDict();
@@ -138,9 +138,10 @@ namespace GaldeNo
                 case "PreferredAddressFamily":
                     return view.ToLower();
                 case "ConnSettings":
-                    // Spaces become + and semicolons become %3B. For example, "SET a = 1;" becomes
-                    // "SET+a+=+1%3B". ModelToViewConversion undoes this on load.
-                    return view.Replace(" ", "+").Replace(";" , "%3B");
+                    // Plus signs become %2B, then spaces become + and semicolons become %3B. For
+                    // example, "SET a = 1;" becomes "SET+a+=+1%3B". ModelToViewConversion undoes
+                    // this on load.
+                    return view.Replace("+", "%2B").Replace(" ", "+").Replace(";" , "%3B");
 
             }
             return null;
@@ -184,7 +185,7 @@ namespace GaldeNo
                     }
                     return "None";
                 case "ConnSettings":
-                    return model.Replace("+" ," ").Replace("%3B" , ";");
+                    return model.Replace("+" ," ").Replace("%3B" , ";").Replace("%2B", "+");
             }
             return null;
         }

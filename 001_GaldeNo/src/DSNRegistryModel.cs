@@ -354,7 +354,8 @@ namespace GaldeNo
         /// <summary>
         /// Lookup order is the primary key, then each alias in list order, then the attribute's
         /// current value. Whitespace-only values count as absent. When an alias supplies the value,
-        /// it is recorded as CurrentAlias on the table's entry.
+        /// it is recorded as CurrentAlias on the loaded attribute, which then replaces the table's
+        /// entry, so a save writes the value under that alias again.
         /// </summary>
         private object _HandleAliasOnLoad(RegistryKey registryPath, string DefaultKey, DSNAttribute dsnAttr)
         {
@@ -378,7 +379,7 @@ namespace GaldeNo
                 res = registryPath.GetValue(a);
                 if (res != null && !(string.IsNullOrEmpty(res.ToString().Trim())))
                 {
-                    DSNAttributeTable[dsnAttr.name].CurrentAlias = a;
+                    dsnAttr.CurrentAlias = a;
                     return res;
                 }
             }
@@ -445,6 +446,16 @@ namespace GaldeNo
             }
 
             return null;
+        }
+
+        /// <summary>
+        /// Opens an existing key read-only, so that a user who may not write to the machine
+        /// registry can still load a system DSN; an absent key is created as above.
+        /// </summary>
+        private RegistryKey _ODBCConfigKeyForLoad(string typeOfDSN, string infix)
+        {
+            RegistryKey hive = typeOfDSN.Equals(SYS_DSN) ? Registry.LocalMachine : Registry.CurrentUser;
+            return hive.OpenSubKey(infix) ?? _ODBCConfigKeyWritable(typeOfDSN, infix);
         }
 
         /// <summary>
@@ -568,9 +579,9 @@ namespace GaldeNo
             foreach (var keyPair in DSNAttributeDictionary())
             {
                 DSNAttribute attr = keyPair.Value;
-                // CreateSubKey opens the key for writing and creates it when absent, so loading a
-                // name that does not exist leaves an empty DSN key behind.
-                RegistryKey registryPath = _ODBCConfigKeyWritable(typeOfDSN, ODBCINISubkey + @"\" + dsnName);
+                // A name that does not exist is created, so loading it leaves an empty DSN key
+                // behind.
+                RegistryKey registryPath = _ODBCConfigKeyForLoad(typeOfDSN, ODBCINISubkey + @"\" + dsnName);
                 object value = null;
 
                 // For a system DSN, LogLevel and LogPath come from the driver key shared by all
@@ -581,8 +592,9 @@ namespace GaldeNo
                     //
                     // logging settings of a system DSN live under the driver key
                     //
-                    RegistryKey driverPath = _ODBCConfigKeyWritable(typeOfDSN, MelnoliaODBCDriverPath);
+                    RegistryKey driverPath = _ODBCConfigKeyForLoad(typeOfDSN, MelnoliaODBCDriverPath);
                     value = _HandleAliasOnLoad(driverPath, keyPair.Key, attr);
+                    driverPath.Close();
 
                 } else if (attr.AllAlias.Count > 0) {
                     //
@@ -610,6 +622,7 @@ namespace GaldeNo
                 }
 
                 DSNAttributeTable[attr.name] = attr;
+                registryPath.Close();
             }
 
             // Decrypted only after the loop, once both the flag and PWD hold their stored values.
@@ -645,14 +658,20 @@ namespace GaldeNo
         }
 
         /// <summary>
-        /// Every key must already exist in the table. Values are stored as given, with no
-        /// conversion or validation.
+        /// Every key must already exist in the table. Text goes through the attribute's
+        /// StringToObjectConversion as on load, so "1" given silently for a bool setting becomes
+        /// true; other values are stored as given. Nothing is validated.
         /// </summary>
         public void UpdateDSNConfigFromDictionary(IDictionary<string, object> dict)
         {
             foreach (var keypair in dict)
             {
-                SetDSNAttributeValue(keypair.Key, keypair.Value);
+                object value = keypair.Value;
+                if (value is string)
+                {
+                    value = DSNAttributeTable[keypair.Key].StringToObjectConversion((string)value);
+                }
+                SetDSNAttributeValue(keypair.Key, value);
             }
         }
 
@@ -842,8 +861,8 @@ namespace GaldeNo
                         if (m_shouldEncryptPassword)
                         {
                             string encrpytedPWD = Protect(pwd, isUser);
-                            // From here on the table holds the protected hex string, not the plain
-                            // password.
+                            // Until PWD is written below, the table holds the protected hex
+                            // string; the plain password is then put back.
                             SetDSNAttributeValue(PWDAttr, encrpytedPWD);
                         }
                     }
@@ -859,6 +878,11 @@ namespace GaldeNo
                 }
 
                 SaveDSNToRegistry(outRegistry, attr.Key, attr.Value);
+                if (!string.IsNullOrEmpty(pwd))
+                {
+                    // A later save or test starts again from the plain password.
+                    SetDSNAttributeValue(PWDAttr, pwd);
+                }
             }
 
             if (outRegistry != null)
@@ -892,6 +916,17 @@ namespace GaldeNo
             catch
             {
                 removeStatus = false;
+            }
+            finally
+            {
+                if (ODBCINIRegistry != null)
+                {
+                    ODBCINIRegistry.Close();
+                }
+                if (ODBCDataSources != null)
+                {
+                    ODBCDataSources.Close();
+                }
             }
 
             return removeStatus;
@@ -950,6 +985,8 @@ namespace GaldeNo
             if (!SQLSucceeded(ReturnCode))
             {
                 this.GetSQLDiagnostics(SQL_HANDLE_ENV, HENV);
+                SQLFreeHandle(SQL_HANDLE_ENV, HENV);
+                return false;
             }
 
             // The length is cast to Int16, so it is exact only up to 32767 characters.
@@ -962,10 +999,14 @@ namespace GaldeNo
                 SQL_DRIVER_COMPLETE);
             if (!SQLSucceeded(ReturnCode)) {
                 GetSQLDiagnostics(SQL_HANDLE_DBC, HDBC);
+                SQLFreeHandle(SQL_HANDLE_DBC, HDBC);
+                SQLFreeHandle(SQL_HANDLE_ENV, HENV);
                 return false;
             }
 
             ReturnCode = SQLDisconnect(HDBC);
+            SQLFreeHandle(SQL_HANDLE_DBC, HDBC);
+            SQLFreeHandle(SQL_HANDLE_ENV, HENV);
 
             return true;
         }
@@ -1108,7 +1149,7 @@ namespace GaldeNo
                 {
                     // Tokens of printable ASCII except space, '"' and '\', separated by
                     // whitespace; "read write" passes and a leading space fails.
-                    const string scopeRegEx = @"^([\x21\x23-\x5B\x5D-\x7E]+\s*?)+$";  // character allowed based on RFC 6749
+                    const string scopeRegEx = @"^[\x21\x23-\x5B\x5D-\x7E][\x21\x23-\x5B\x5D-\x7E\s]*$";  // character allowed based on RFC 6749
                     var regexp = new Regex(scopeRegEx);
                     if (!regexp.IsMatch(attrValue))
                     { return false; }
@@ -1193,6 +1234,11 @@ namespace GaldeNo
                         else
                         {
                             connectionKeyVal = keyPair.Value.value.ToString();
+                            // Braces keep a value with ';' or '=' whole, with any '}' in it doubled.
+                            if (connectionKeyVal.IndexOfAny(new char[] { ';', '=' }) != -1)
+                            {
+                                connectionKeyVal = "{" + connectionKeyVal.Replace("}", "}}") + "}";
+                            }
                         }
                         line.AppendFormat("{0}={1};", keyPair.Key, connectionKeyVal);
                         if (isForDisplay)

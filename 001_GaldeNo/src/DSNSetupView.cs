@@ -963,9 +963,9 @@ namespace GaldeNo
         public void EnableLogging(bool isEnable)
         {
             if (isEnable)
-                this.LoggingGroup.Hide();
-            else
                 this.LoggingGroup.Show();
+            else
+                this.LoggingGroup.Hide();
         }
 
         /// <summary>

@@ -1,14 +1,14 @@
 namespace GaldeNo
 {
     /// <summary>
-    /// These values match the ODBC installer's configuration mode codes: 1 for user, 2 for system,
-    /// 3 for both. They are passed to native code, so they must not be renumbered.
+    /// These values match the ODBC installer's configuration mode codes: 0 for both, 1 for user,
+    /// 2 for system. They are passed to native code, so they must not be renumbered.
     /// </summary>
     enum ConfigModeType : short
     {
         ODBC_USER_DSN = 1,
         ODBC_SYSTEM_DSN = 2,
-        ODBC_BOTH_DSN = 3
+        ODBC_BOTH_DSN = 0
     }
     /// <summary>
     /// These values match the ODBC request codes used when adding, configuring or removing data

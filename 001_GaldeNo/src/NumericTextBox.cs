@@ -20,12 +20,13 @@ namespace GaldeNo
       base.OnKeyPress(e);
       string decSeparator = NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
       string keychar = e.KeyChar.ToString();
-      // Only digits, Backspace (code 8) and '.' are let through. Digits are tested with
-      // char.IsDigit, which also accepts digits from other Unicode scripts.
+      // Only digits, Backspace (code 8) and the current culture's decimal separator are let
+      // through. Digits are tested with char.IsDigit, which also accepts digits from other
+      // Unicode scripts.
       if (!(
             (char.IsDigit(e.KeyChar)) ||
             (e.KeyChar == (char)8)    ||
-            (e.KeyChar == '.')
+            (keychar == decSeparator)
            )
          )
         if(! (allowSpace && e.KeyChar == ' '))

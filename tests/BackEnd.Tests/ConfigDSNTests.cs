@@ -27,7 +27,7 @@ namespace BackEnd.Tests
         {
             RegistryKey hive = scope == "user" ? Registry.CurrentUser : Registry.LocalMachine;
 
-            Assert.True(Admin("add", "DSN=added_" + scope + ";Servername=db.example;Database=sales;UID=bob;LogLevel=3", scope));
+            Assert.True(Admin("add", "DSN=added_" + scope + ";Servername=db.example;Database=sales;UID=bob;LogLevel=3;PromptOnNoPassword=1", scope));
 
             using (RegistryKey key = hive.OpenSubKey(ODBCINI + "added_" + scope))
             {
@@ -37,6 +37,7 @@ namespace BackEnd.Tests
                 Assert.Equal("5433", key.GetValue("Port"));
                 Assert.Equal("Melnolia", key.GetValue("Driver"));
                 Assert.Equal("1", key.GetValue("Autocommit"));
+                Assert.Equal("1", key.GetValue("PromptOnNoPassword"));
                 Assert.Null(key.GetValue("LogLevel"));
             }
             using (RegistryKey sources = hive.OpenSubKey(ODBCINI + "ODBC Data Sources"))
@@ -56,7 +57,7 @@ namespace BackEnd.Tests
         [Fact]
         public void ConfigureLoadsStoredValuesUnderAliasesAppliesTheGivenOnesAndSaves()
         {
-            Assert.True(Admin("add", "DSN=configured;Servername=old.example;Database=sales;UID=bob"));
+            Assert.True(Admin("add", "DSN=configured;Servername=old.example;Database=sales;UID=bob;Description=true"));
             using (RegistryKey key = Registry.CurrentUser.OpenSubKey(ODBCINI + "configured", true))
             {
                 key.DeleteValue("Servername");
@@ -68,8 +69,10 @@ namespace BackEnd.Tests
 
             using (RegistryKey key = DSNKey("configured"))
             {
-                Assert.Equal("alias.example", key.GetValue("Servername"));
-                Assert.Equal("kept", key.GetValue("PWD"));
+                Assert.Equal("alias.example", key.GetValue("Host"));
+                Assert.Null(key.GetValue("Servername"));
+                Assert.Equal("kept", key.GetValue("Password"));
+                Assert.Equal("true", key.GetValue("Description"));
                 Assert.Equal("orders", key.GetValue("Database"));
                 Assert.Equal("bob", key.GetValue("UID"));
             }
@@ -107,6 +110,13 @@ namespace BackEnd.Tests
                 }
 
                 Assert.True(Admin("config", "DSN=encrypted;Database=d2"));
+
+                // Saved twice by one model: the password is protected once each time.
+                var model = new DSNRegistryModel(true, true);
+                model.LoadDSNConfig(DSNRegistryModel.USER_DSN, "encrypted");
+                model.SaveDSNConfig(DSNRegistryModel.USER_DSN, "encrypted");
+                model.SaveDSNConfig(DSNRegistryModel.USER_DSN, "encrypted");
+                Assert.Equal("plain text", model.GetDSNAttribute("PWD").value);
 
                 var stored = new DSNRegistryModel(true, true).LoadDSNConfig(DSNRegistryModel.USER_DSN, "encrypted");
                 Assert.Equal("plain text", stored["PWD"].value);

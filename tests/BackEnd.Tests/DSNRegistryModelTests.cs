@@ -75,6 +75,7 @@ namespace BackEnd.Tests
         [InlineData("OAuthDiscoveryUrl", "idp.example/token", false)]
         [InlineData("OAuthScope", "read write", true)]
         [InlineData("OAuthScope", " read", false)]
+        [InlineData("OAuthScope", "read.write.admin.scope.of.the.client.app\"", false)]
         [InlineData("LogPath", "", true)]
         public void ValidateFormChecksEachKindOfField(string name, string value, bool valid)
         {

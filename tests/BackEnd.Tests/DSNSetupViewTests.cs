@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using GaldeNo;
 using Microsoft.Win32;
@@ -33,6 +34,14 @@ namespace BackEnd.Tests
             Assert.Equal(LocalizationResources.LogLabel_Warnings, view.LogLevel);
             Assert.Equal("Require", view.SSLMode);
 
+            // Logging is saved for a system data source, so its group shows.
+            Control logging = view.Controls.Find("LoggingGroup", true)[0];
+            ((TabControl)logging.Parent.Parent).SelectedTab = (TabPage)logging.Parent;
+            Assert.True(logging.Visible);
+            view.EnableLogging(false);
+            Assert.False(logging.Visible);
+            view.EnableLogging(true);
+
             view.LogLevel = LocalizationResources.LogLabel_Debug;
             view.SSLMode = "Verify-Full";
             view.SessionInitializeSQL = "SET a TO 1;";
@@ -62,6 +71,35 @@ namespace BackEnd.Tests
             view.DSNName = "checked_name";
             Assert.True(view.ValidateOneField("DSNNameField", false));
             view.Close();
+        }
+
+        private class NumericField : NumericTextBox
+        {
+            public bool Takes(char key)
+            {
+                var e = new KeyPressEventArgs(key);
+                OnKeyPress(e);
+                return !e.Handled;
+            }
+        }
+
+        [Fact]
+        public void NumericFieldsTakeDigitsAndTheCulturesDecimalSeparator()
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var field = new NumericField();
+                Assert.True(field.Takes('5'));
+                Assert.True(field.Takes(','));
+                Assert.False(field.Takes('.'));
+                Assert.False(field.Takes('x'));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
     }
 }
