@@ -185,7 +185,7 @@ namespace GaldeNo
             string dsnName = "";
             // The second argument is true only when no parent window was passed, which is the
             // silent path.
-            DSNRegistryModel DSNRegistryModel = new DSNRegistryModel(isEncryptPassword(), hwnd == IntPtr.Zero);
+            DSNRegistryModel registryModel = new DSNRegistryModel(isEncryptPassword(), hwnd == IntPtr.Zero);
 
             // Only the first DSN= pair is used; the extra ";" appended below lets a DSN that ends
             // the list still match the [;$] class, which holds a literal '$' and not an end
@@ -209,15 +209,15 @@ namespace GaldeNo
             }
             if (hwnd != IntPtr.Zero)
             {
-                return ConfigWithGui(hwnd, request, driver, driverName, dsnName, attributes, DSNRegistryModel, odbcIni);
+                return ConfigWithGui(hwnd, request, driver, driverName, dsnName, attributes, registryModel, odbcIni);
             }
-            return ConfigWoGui(request, attributes, dsnName, DSNRegistryModel, odbcIni);
+            return ConfigWoGui(request, attributes, dsnName, registryModel, odbcIni);
 
         }
-        private static bool ConfigWithGui(IntPtr hwnd, DmRequestType request, string driver, string driverName, string dsnName, string attributes, DSNRegistryModel DSNRegistryModel, string typeOfDSN)
+        private static bool ConfigWithGui(IntPtr hwnd, DmRequestType request, string driver, string driverName, string dsnName, string attributes, DSNRegistryModel registryModel, string typeOfDSN)
         {
-            DSNConfigView = new DSNSetupView(DSNRegistryModel);
-            GaldeNo.DSNConfigPresenter presenter = new DSNConfigPresenter(DSNConfigView, DSNRegistryModel);
+            DSNConfigView = new DSNSetupView(registryModel);
+            GaldeNo.DSNConfigPresenter presenter = new DSNConfigPresenter(DSNConfigView, registryModel);
 
             WindowWrapper iwin32Window = new WindowWrapper(hwnd);
             switch (request)
@@ -236,14 +236,14 @@ namespace GaldeNo
                 case DmRequestType.ODBC_REMOVE_DSN:
                 case DmRequestType.ODBC_REMOVE_SYS_DSN:
                     // Removal with a window shows no dialog and ignores the model's result.
-                    DSNRegistryModel.RemoveDSNConfig(typeOfDSN, dsnName);
+                    registryModel.RemoveDSNConfig(typeOfDSN, dsnName);
                     break;
             }
 
             return true;
         }
 
-        private static bool ConfigWoGui(DmRequestType request, string attributes, string dsnName, DSNRegistryModel DSNRegistryModel, string typeOfDSN)
+        private static bool ConfigWoGui(DmRequestType request, string attributes, string dsnName, DSNRegistryModel registryModel, string typeOfDSN)
         {
             bool result = true;
             //parse att
@@ -279,15 +279,15 @@ namespace GaldeNo
             {
                 case DmRequestType.ODBC_ADD_DSN:
                 case DmRequestType.ODBC_ADD_SYS_DSN:
-                    addDSN(dsnName, DSNRegistryModel, attrDict, typeOfDSN);
+                    addDSN(dsnName, registryModel, attrDict, typeOfDSN);
                     break;
                 case DmRequestType.ODBC_CONFIG_DSN:
                 case DmRequestType.ODBC_CONFIG_SYS_DSN:
-                    updateDSN(dsnName, DSNRegistryModel, attrDict, typeOfDSN);
+                    updateDSN(dsnName, registryModel, attrDict, typeOfDSN);
                     break;
                 case DmRequestType.ODBC_REMOVE_DSN:
                 case DmRequestType.ODBC_REMOVE_SYS_DSN:
-                    result = DSNRegistryModel.RemoveDSNConfig(typeOfDSN, dsnName);
+                    result = registryModel.RemoveDSNConfig(typeOfDSN, dsnName);
                     break;
                 // Unknown requests report failure only on the silent path.
                 default:
@@ -297,21 +297,21 @@ namespace GaldeNo
             return result;
         }
 
-        private static void updateDSN(string dsnName, DSNRegistryModel DSNRegistryModel, IDictionary<string, object> attrDict, string typeOfDSN)
+        private static void updateDSN(string dsnName, DSNRegistryModel registryModel, IDictionary<string, object> attrDict, string typeOfDSN)
         {
             // The stored settings are loaded first so attributes not given keep their saved
             // values.
-            DSNRegistryModel.LoadDSNConfig(typeOfDSN, dsnName);
-            DSNRegistryModel.UpdateDSNConfigFromDictionary(attrDict);
-            DSNRegistryModel.SaveDSNConfig(typeOfDSN, dsnName);
+            registryModel.LoadDSNConfig(typeOfDSN, dsnName);
+            registryModel.UpdateDSNConfigFromDictionary(attrDict);
+            registryModel.SaveDSNConfig(typeOfDSN, dsnName);
         }
 
-        private static void addDSN(string dsnName, DSNRegistryModel DSNRegistryModel, IDictionary<string, object> attrDict, string typeOfDSN)
+        private static void addDSN(string dsnName, DSNRegistryModel registryModel, IDictionary<string, object> attrDict, string typeOfDSN)
         {
             // Adding starts from the model's fresh state, with no load, before the attributes are
             // applied.
-            DSNRegistryModel.UpdateDSNConfigFromDictionary(attrDict);
-            DSNRegistryModel.SaveDSNConfig(typeOfDSN, dsnName);
+            registryModel.UpdateDSNConfigFromDictionary(attrDict);
+            registryModel.SaveDSNConfig(typeOfDSN, dsnName);
         }
 
 

@@ -22,7 +22,7 @@ namespace GaldeNo
         /// </summary>
         public conversion StringToObjectConversion;
 
-        public delegate object conversion(string type);
+        public delegate object conversion(string value);
         /// <summary>
         /// Gives the defaults every public overload starts from: not required, not numeric, an
         /// empty alias list and an empty current alias.

@@ -129,7 +129,7 @@ namespace GaldeNo
             {
                 case "LogLevel":
                     // Throws KeyNotFoundException for a label not in the table.
-                    // ModelToViewDictionary skips this call when the text is empty.
+                    // ViewToModelDictionary skips this call when the text is empty.
                     return LogLevelConversionDic[view];
                 case "DriverStringConversions":
                     return view.ToUpper();
@@ -244,7 +244,7 @@ namespace GaldeNo
         /// from the field names (for example Servername, Label, ColumnsAsChar). Dictionary.Add
         /// throws on a repeated key, so each key may appear only once.
         /// </summary>
-        private IDictionary<string, object> ModelToViewDictionary()
+        private IDictionary<string, object> ViewToModelDictionary()
         {
             IDictionary<string, object> modelToDictionary = new Dictionary<string, object>();
             modelToDictionary.Add("DSN", DSNConfigView.DSNName);
@@ -337,7 +337,7 @@ namespace GaldeNo
         /// screen.
         /// </summary>
         private void UpdateDSNAttributeDict() {
-            DSNConfigModel.UpdateDSNConfigFromDictionary(ModelToViewDictionary());
+            DSNConfigModel.UpdateDSNConfigFromDictionary(ViewToModelDictionary());
         }
         /// <summary>
         /// The form is pushed first so the saved entry matches the screen.

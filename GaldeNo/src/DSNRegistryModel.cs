@@ -1087,14 +1087,14 @@ namespace GaldeNo
         /// Returns the live entry, not a clone, so changes to it change the table. Null for a null
         /// or unknown name.
         /// </summary>
-        public DSNAttribute GetDSNAttribute(string DSNAttribute)
+        public DSNAttribute GetDSNAttribute(string DSNAttributeName)
         {
-            if (DSNAttribute == null)
+            if (DSNAttributeName == null)
                 return null;
 
-            if (DSNAttributeTable.ContainsKey(DSNAttribute))
+            if (DSNAttributeTable.ContainsKey(DSNAttributeName))
             {
-                var val = DSNAttributeTable[DSNAttribute];
+                var val = DSNAttributeTable[DSNAttributeName];
                 return val;
             }
             return null;
