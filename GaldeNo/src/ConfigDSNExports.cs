@@ -217,7 +217,7 @@ namespace GaldeNo
         private static bool ConfigWithGui(IntPtr hwnd, DmRequestType request, string driver, string driverName, string dsnName, string attributes, DSNRegistryModel registryModel, string typeOfDSN)
         {
             DSNConfigView = new DSNSetupView(registryModel);
-            GaldeNo.DSNConfigPresenter presenter = new DSNConfigPresenter(DSNConfigView, registryModel);
+            DSNConfigPresenter presenter = new DSNConfigPresenter(DSNConfigView, registryModel);
 
             WindowWrapper iwin32Window = new WindowWrapper(hwnd);
             switch (request)

@@ -567,7 +567,7 @@ namespace GaldeNo
                 dict.Add(attr.Key, attr.Value.Clone());
             }
 
-            return (Dictionary <string, DSNAttribute>)dict;
+            return dict;
         }
 
         public IDictionary<string, DSNAttribute> LoadDSNConfig(string typeOfDSN, string dsnName)
@@ -730,8 +730,7 @@ namespace GaldeNo
                 return string.Empty;
             }
 
-            pswd = System.Text.Encoding.UTF8.GetString(unprotected);
-            return pswd;
+            return System.Text.Encoding.UTF8.GetString(unprotected);
         }
 
         public static string ByteArrayToString(byte[] data)
@@ -1094,8 +1093,7 @@ namespace GaldeNo
 
             if (DSNAttributeTable.ContainsKey(DSNAttributeName))
             {
-                var val = DSNAttributeTable[DSNAttributeName];
-                return val;
+                return DSNAttributeTable[DSNAttributeName];
             }
             return null;
         }
