@@ -504,7 +504,7 @@ namespace GaldeNo
                     // The limit is 1024 characters on the full connection string as the model
                     // builds it, after the form was pushed at the top of this method. Both fields
                     // share this one check.
-                    if (DSNConfigModel.getConnectionString(true).Length > 1024)
+                    if (DSNConfigModel.getConnectionString(true).Length > DSNRegistryModel.MAX_CONN_STR_LEN)
                     {
                         MessageBox.Show(LocalizationResources.FieldValueTooLongMessage);
                         DSNConfigView.BackupServer = DSNConfigView.BackupServer;

@@ -198,7 +198,7 @@ namespace GaldeNo
         const int SQL_ATTR_ODBC_VERSION = 200;
         const int SQL_NTS = -3;
         const UInt16 SQL_DRIVER_COMPLETE = 1;
-        const Int16 MAX_CONN_STR_LEN = 1024;
+        public const Int16 MAX_CONN_STR_LEN = 1024;
 
         [DllImport("ODBC32.dll")]
         private static extern short SQLAllocHandle(short HandleType,

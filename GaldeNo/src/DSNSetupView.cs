@@ -1369,7 +1369,7 @@ namespace GaldeNo
                     // example, a 1025-character preview with any backup server fails. The same
                     // preview with this field empty passes. The check reads the preview text, so
                     // it depends on ShowConnectionStrings having refreshed it.
-                    bool isBackupServerUsed = this.ConnectionStringField.Text.Length > 1024 && this.BackupServersField.Text.Length > 0;
+                    bool isBackupServerUsed = this.ConnectionStringField.Text.Length > DSNRegistryModel.MAX_CONN_STR_LEN && this.BackupServersField.Text.Length > 0;
                     if (isBackupServerUsed)
                     {
                         validationSuccess = false;
@@ -1382,7 +1382,7 @@ namespace GaldeNo
                 case "SessionInitializeSQLField":
                     // Same rule as backup servers. A preview longer than 1024 characters blocks
                     // saving only while session SQL is set.
-                    bool isConnSettingUsed = this.ConnectionStringField.Text.Length > 1024 && this.SessionInitializeSQLField.Text.Length > 0;
+                    bool isConnSettingUsed = this.ConnectionStringField.Text.Length > DSNRegistryModel.MAX_CONN_STR_LEN && this.SessionInitializeSQLField.Text.Length > 0;
                     if (isConnSettingUsed)
                     {
                         validationSuccess = false;
@@ -1657,7 +1657,7 @@ namespace GaldeNo
             // default is validated and shown in the preview.
             if (this.PortField.Text == string.Empty)
             {
-                this.PortField.Text = "5433";
+                this.PortField.Text = DSNRegistryModel.PortAttrDefault;
             }
         }
 
@@ -1699,7 +1699,7 @@ namespace GaldeNo
             if (this.ResultBufferSizeField.Text == string.Empty)
             {
                 // An empty buffer size becomes "131072" when left, that is 128 × 1024.
-                this.ResultBufferSizeField.Text = "131072";
+                this.ResultBufferSizeField.Text = DSNRegistryModel.ResultBufferSizeDefault;
             }
         }
 
